@@ -1,0 +1,377 @@
+using UnityEngine;
+
+public class Customization : MonoBehaviour {
+
+	/// <summary>
+	/// Indexed by the saved choices read from PlayerPrefs. Element order must stay stable, or
+	/// players' saved selections will point at different uniforms.
+	/// </summary>
+	public Texture[] Blue_formalar;
+	/// <summary>
+	/// Pool for the opponents' random pick. It needs at least one element, or the random methods
+	/// throw.
+	/// </summary>
+	public Texture[] Red_formalar;
+	/// <summary>
+	/// Shown as the total after the slash in both counter labels.
+	/// </summary>
+	private int customizeRange;
+
+	/// <summary>
+	/// Preview models: each needs a child named "Base_mesh" carrying a SkinnedMeshRenderer,
+	/// otherwise the lookup throws NullReferenceException.
+	/// </summary>
+	public GameObject dummybluepivot_;
+	public GameObject dummyblueguard_; 
+
+	/// <summary>
+	/// In-game models. They follow the same "Base_mesh" child requirement as the preview models.
+	/// </summary>
+	public GameObject dummybluepivot_Real;
+	public GameObject dummyblueguard_Real;
+	public GameObject dummyredpivot_Real;
+	public GameObject dummyredguard_Real; 
+
+	/// <summary>
+	/// Must carry an NGUI UILabel component, since the counter text is written to it.
+	/// </summary>
+	public GameObject bluepivot_Counterform;
+	public GameObject blueguard_Counterform;
+
+	/// <summary>
+	/// The methods below read PlayerPrefs keys of the same names rather than these fields.
+	/// </summary>
+	public int sira_bluepivot;
+	public int sira_blueguard;
+
+	// Update is called once per frame
+	void Update () {
+	}
+
+	/// <summary>
+	/// Gives both red-team models one shared random uniform, so the pivot and guard always match
+	/// each other.
+	/// </summary>
+	public void randomCustFormsNormal(){
+		// Random.Range with int arguments excludes the upper bound, so index runs from 0 to Length
+		// - 1. An empty Red_formalar gives 0, and the next line then throws
+		// IndexOutOfRangeException.
+		int index = Random.Range(0,Red_formalar.Length);
+		
+		// Renderer.material returns a per-renderer material instance, so setting the texture here
+		// does not change other objects that share the original material.
+		dummyredpivot_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[index];
+		// Reuses the index from above rather than drawing again, which keeps the guard's uniform
+		// identical to the pivot's.
+		dummyredguard_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[index];
+	}
+	
+	/// <summary>
+	/// Identical to randomCustFormsNormal. The two can be kept separate so that each mode's
+	/// behaviour can be changed on its own.
+	/// </summary>
+	public void randomCustFormsMulti(){
+
+		// Upper bound is exclusive: with 5 red textures the result is 0 to 4.
+		int index = Random.Range(0,Red_formalar.Length);
+
+		dummyredpivot_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[index];
+		dummyredguard_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[index];
+	}
+	
+	/// <summary>
+	/// Has no body. Calling it leaves whatever red textures were applied earlier in place.
+	/// </summary>
+	public void randomCustFormsTournament(){
+	}
+	
+	/// <summary>
+	/// Applies the saved pivot uniform to both the preview model and the in-game model, then
+	/// updates the counter label. PlayerPrefs.GetInt returns 0 when "sira_bluepivot" has never been
+	/// saved, so a fresh install shows the first texture in Blue_formalar.
+	/// </summary>
+	void sirabluepivot(){
+		// The saved value is used directly as an array index with no range check. A value below 0
+		// or at least Blue_formalar.Length throws IndexOutOfRangeException, and the in-game model
+		// and label below are then left unchanged.
+		dummybluepivot_.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")];
+		
+		
+		// The index is read again here rather than cached. Both models get the same texture as
+		// long as nothing writes the key between the two reads.
+		dummybluepivot_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")];
+		
+		// Every branch of this chain writes the same text. The net rule is that the label changes
+		// only for saved values 0 to 39; any other value leaves the previous text in place. The
+		// label is one-based: a saved 4 shows "5 / " followed by customizeRange.
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==0){
+				// The label text is saved index + 1, so the stored 0 reads as "1 / N" for the
+				// player.
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==1){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==2){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==3){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==4){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==5){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==6){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==7){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==8){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==9){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==10){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==11){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==12){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==13){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==14){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==15){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==16){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==17){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==18){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==19){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==20){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==21){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==22){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==23){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==24){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==25){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==26){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==27){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==28){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==29){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==30){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==31){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==32){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==33){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==34){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==35){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==36){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==37){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==38){
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")==39){
+				// Last handled value. With 40 textures, index 39 shows "40 / N". A saved value of
+				// 40 or more, or a negative one, gets no label update.
+				bluepivot_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")+1).ToString()+" / "+customizeRange.ToString();
+		}
+
+	
+	}
+
+	/// <summary>
+	/// Sets the guard's preview and in-game models and refreshes the guard counter label. The
+	/// texture and the label read different PlayerPrefs keys, so they change independently of each
+	/// other.
+	/// </summary>
+	void sirablueguard(){
+		// The texture index comes from "sira_bluepivot" and is used without a range check. An
+		// out-of-range value throws here, before the in-game model or the label is touched.
+		dummyblueguard_.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")];
+		// Receives the same texture as the preview model on the line above, keeping the two guard
+		// models matched.
+		dummyblueguard_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")];
+		
+		// The counter reads "sira_blueguard", which defaults to 0 when unsaved. It follows the
+		// same rule as the pivot label: text is written only for values 0 to 39, shown one-based.
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==0){
+				// A saved 0 shows "1 / " followed by customizeRange.
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==1){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==2){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==3){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==4){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==5){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==6){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==7){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==8){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==9){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==10){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==11){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==12){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==13){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==14){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==15){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==16){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==17){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==18){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==19){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==20){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==21){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==22){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==23){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==24){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==25){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==26){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==27){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==28){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==29){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==30){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==31){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==32){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==33){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==34){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==35){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==36){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==37){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==38){
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}else
+		if(UnityEngine.PlayerPrefs.GetInt("sira_blueguard")==39){
+				// Last handled value. Anything outside 0 to 39 leaves the previous label text
+				// unchanged.
+				blueguard_Counterform.GetComponent<UILabel>().text = (UnityEngine.PlayerPrefs.GetInt("sira_blueguard")+1).ToString()+" / "+customizeRange.ToString();
+		}
+
+	
+	}
+
+}
