@@ -1,48 +1,7 @@
 using UnityEngine;
+using System.Collections;
 
-public class Customization : MonoBehaviour {
-
-	/// <summary>
-	/// Indexed by the saved choices read from PlayerPrefs. Element order must stay stable, or
-	/// players' saved selections will point at different uniforms.
-	/// </summary>
-	public Texture[] Blue_formalar;
-	/// <summary>
-	/// Pool for the opponents' random pick. It needs at least one element, or the random methods
-	/// throw.
-	/// </summary>
-	public Texture[] Red_formalar;
-	/// <summary>
-	/// Shown as the total after the slash in both counter labels.
-	/// </summary>
-	private int customizeRange;
-
-	/// <summary>
-	/// Preview models: each needs a child named "Base_mesh" carrying a SkinnedMeshRenderer,
-	/// otherwise the lookup throws NullReferenceException.
-	/// </summary>
-	public GameObject dummybluepivot_;
-	public GameObject dummyblueguard_; 
-
-	/// <summary>
-	/// In-game models. They follow the same "Base_mesh" child requirement as the preview models.
-	/// </summary>
-	public GameObject dummybluepivot_Real;
-	public GameObject dummyblueguard_Real;
-	public GameObject dummyredpivot_Real;
-	public GameObject dummyredguard_Real; 
-
-	/// <summary>
-	/// Must carry an NGUI UILabel component, since the counter text is written to it.
-	/// </summary>
-	public GameObject bluepivot_Counterform;
-	public GameObject blueguard_Counterform;
-
-	/// <summary>
-	/// The methods below read PlayerPrefs keys of the same names rather than these fields.
-	/// </summary>
-	public int sira_bluepivot;
-	public int sira_blueguard;
+public partial class Customization : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
@@ -90,7 +49,7 @@ public class Customization : MonoBehaviour {
 	/// updates the counter label. PlayerPrefs.GetInt returns 0 when "sira_bluepivot" has never been
 	/// saved, so a fresh install shows the first texture in Blue_formalar.
 	/// </summary>
-	void sirabluepivot(){
+	public void bluepivotStart(){
 		// The saved value is used directly as an array index with no range check. A value below 0
 		// or at least Blue_formalar.Length throws IndexOutOfRangeException, and the in-game model
 		// and label below are then left unchanged.
@@ -237,7 +196,7 @@ public class Customization : MonoBehaviour {
 	/// texture and the label read different PlayerPrefs keys, so they change independently of each
 	/// other.
 	/// </summary>
-	void sirablueguard(){
+	public void blueguardStart(){
 		// The texture index comes from "sira_bluepivot" and is used without a range check. An
 		// out-of-range value throws here, before the in-game model or the label is touched.
 		dummyblueguard_.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")];
@@ -372,6 +331,98 @@ public class Customization : MonoBehaviour {
 		}
 
 	
+	}
+
+	/// <summary>
+	/// Red counterpart of bluepivotStart: the saved "sira_redpivot" jersey onto the preview and
+	/// in-game models, and the one-based counter label.
+	/// </summary>
+	public void redpivotStart(){
+		int sira = PlayerPrefs.GetInt("sira_redpivot");
+		dummyredpivot_.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[sira];
+		dummyredpivot_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[sira];
+		redpivot_Counterform.GetComponent<UILabel>().text = (sira+1).ToString()+" / "+customizeRange.ToString();
+	}
+
+	public void redguardStart(){
+		int sira = PlayerPrefs.GetInt("sira_redguard");
+		dummyredguard_.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[sira];
+		dummyredguard_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Red_formalar[sira];
+		redguard_Counterform.GetComponent<UILabel>().text = (sira+1).ToString()+" / "+customizeRange.ToString();
+	}
+
+	/// <summary>
+	/// The caller has already shown blueCustPanel. The red side is edited only when two teams are
+	/// chosen here (currentStartStatus "2"); against the CPU the red jerseys are random.
+	/// </summary>
+	public void openCustomize(){
+		StopCoroutine("customizeDeaktif");
+		BlueCustomizePanelObj.SetActive(true);
+		RedCustomizePanelObj.SetActive(currentStartStatus == "2");
+		m.redCostimizeEnable = true;
+	}
+
+	public void successcloseCustomize(){
+		m.redCostimizeEnable = false;
+		TweenAlpha.Begin(blueCustPanel, 0.1f, 0);
+		StartCoroutine("customizeDeaktif");
+	}
+
+	// Started by name so that openCustomize can stop it when the screen comes back during the fade.
+	IEnumerator customizeDeaktif(){
+		yield return new WaitForSeconds(0.3f);
+		blueCustPanel.SetActive(false);
+		BlueCustomizePanelObj.SetActive(false);
+		RedCustomizePanelObj.SetActive(false);
+	}
+
+	/// <summary>
+	/// Escape: the "2" keys, written when the screen opened, hold the choices from before editing.
+	/// </summary>
+	public void closeCustomize(){
+		PlayerPrefs.SetInt("sira_bluepivot", PlayerPrefs.GetInt("sira_bluepivot2"));
+		PlayerPrefs.SetInt("sira_blueguard", PlayerPrefs.GetInt("sira_blueguard2"));
+		PlayerPrefs.SetInt("sira_redpivot", PlayerPrefs.GetInt("sira_redpivot2"));
+		PlayerPrefs.SetInt("sira_redguard", PlayerPrefs.GetInt("sira_redguard2"));
+		bluepivotStart();
+		blueguardStart();
+		redpivotStart();
+		redguardStart();
+		successcloseCustomize();
+	}
+
+	public void MatchSettingsPanelPanelIn(){
+		MatchSettingsPanel.SetActive(true);
+		m.matchSettingsEnable = true;
+		TweenAlpha.Begin(MatchSettingsPanel, 0.3f, 1);
+	}
+
+	public void MatchSettingsPanelPanelOut(){
+		m.matchSettingsEnable = false;
+		TweenAlpha.Begin(MatchSettingsPanel, 0.3f, 0);
+		StartCoroutine(panelDeaktif(MatchSettingsPanel));
+	}
+
+	// Deactivates the panel once its fade is over, as MainScript's panelDeaktif does.
+	IEnumerator panelDeaktif(GameObject panel){
+		yield return new WaitForSeconds(0.3f);
+		panel.SetActive(false);
+	}
+
+	/// <summary>
+	/// Fills the screen from what is saved, with the words the buttons write: powerUpStatus_ 0 is
+	/// ON and 1 OFF; weatherStatus_ 0 NORMAL, 1 RAIN, 2 SNOW.
+	/// </summary>
+	IEnumerator setet(){
+		for(int i = 0; i < goldBarLabels.Length; i++){
+			goldBarLabels[i].GetComponent<UILabel>().text = PlayerPrefs.GetInt("currentGold_").ToString();
+		}
+		string[] havaDurumu = {"NORMAL", "RAIN", "SNOW"};
+		for(int i = 0; i < 2; i++){
+			powerUpTexts[i].GetComponent<UILabel>().text = PlayerPrefs.GetInt("powerUpStatus_") == 1 ? "OFF" : "ON";
+			weatherTexts[i].GetComponent<UILabel>().text = havaDurumu[PlayerPrefs.GetInt("weatherStatus_")];
+		}
+		yield return null;
 	}
 
 }
