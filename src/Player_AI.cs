@@ -202,11 +202,11 @@ public class Player_AI : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("isMultiplayer_") == 0) {			
 			if (PlayerPrefs.GetInt ("isThisTournamentMatch") == 0) {
 				if(canJumpNow_ExternalFactor){
-					GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersRed_onebuttonmodeKickHold ();
+					GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickHold ();
 				}
 			} else if (PlayerPrefs.GetInt ("isThisTournamentMatch") == 1) {				
 				if(canJumpNow_ExternalFactor){
-					GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersRed_onebuttonmodeKickHold ();
+					GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickHold ();
 				}
 			}			
 		} else if (PlayerPrefs.GetInt ("isMultiplayer_") == 1) {
@@ -221,7 +221,7 @@ public class Player_AI : MonoBehaviour {
 		float t=Random.Range(0.1f,0.4f);
 		yield return new WaitForSeconds(t);
 		if (PlayerPrefs.GetInt ("isMultiplayer_") == 0) {
-			GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersRed_onebuttonmodeKickRelease ();
+			GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickRelease ();
 		} else if (PlayerPrefs.GetInt ("isMultiplayer_") == 1) {
 			if (PlayerPrefs.GetString ("netStatus_") == "NetVerified") {
 				if (PlayerPrefs.GetInt ("currentSide") == 0) {
@@ -278,7 +278,7 @@ public class Player_AI : MonoBehaviour {
 	IEnumerator firstkickFunc_(){
 		
 		if (PlayerPrefs.GetInt ("isMultiplayer_") == 0) {
-			GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersRed_onebuttonmodeKickHold ();
+			GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickHold ();
 		} else if (PlayerPrefs.GetInt ("isMultiplayer_") == 1) {
 			if (PlayerPrefs.GetString ("netStatus_") == "NetVerified") {
 				if (PlayerPrefs.GetInt ("currentSide") == 0) {
@@ -292,7 +292,7 @@ public class Player_AI : MonoBehaviour {
 		float t=Random.Range(0.1f,0.4f);
 		yield return new WaitForSeconds(t);
 		if (PlayerPrefs.GetInt ("isMultiplayer_") == 0) {
-			GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersRed_onebuttonmodeKickRelease ();
+			GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickRelease ();
 		} else if (PlayerPrefs.GetInt ("isMultiplayer_") == 1) {
 			if (PlayerPrefs.GetString ("netStatus_") == "NetVerified") {
 				if (PlayerPrefs.GetInt ("currentSide") == 0) {

@@ -24,18 +24,24 @@ namespace UnityEngine
 	public class AsyncOperation
 	{
 		readonly int scene, started;
-		bool activated;
+		int allowedAt;
+		bool activated, allowed = true;
 		internal AsyncOperation(int scene)
 		{
 			this.scene = scene; started = Engine.frame;
 			Engine.Ticked += Tick;
 		}
-		public bool allowSceneActivation { get; set; } = true;
+		/// <summary>Activation, once allowed, happens on a later frame.</summary>
+		public bool allowSceneActivation
+		{
+			get { return allowed; }
+			set { if (value && !allowed) allowedAt = Engine.frame; allowed = value; }
+		}
 		public bool isDone { get; private set; }
 		public float progress { get { return isDone ? 1f : Engine.frame > started ? 0.9f : 0f; } }
 		void Tick()
 		{
-			if (activated || Engine.frame <= started || !allowSceneActivation) return;
+			if (activated || Engine.frame <= started || !allowed || Engine.frame <= allowedAt) return;
 			activated = true;
 			Engine.Ticked -= Tick;
 			Engine.pendingScene = scene;
