@@ -24,9 +24,10 @@ public abstract class UITweener : MonoBehaviour
 	public float duration, delay;
 	float elapsed;
 
-	protected static T Begin<T>(GameObject go, float duration, float delay) where T : UITweener
+	protected static T Begin<T>(GameObject go, float duration, float delay, System.Action<T> target) where T : UITweener
 	{
 		T t = go.GetComponent<T>() ?? go.AddComponent<T>();
+		target(t);
 		t.duration = duration; t.delay = delay; t.elapsed = 0;
 		t.From();
 		t.enabled = true;
@@ -60,9 +61,7 @@ public class TweenAlpha : UITweener
 	}
 	public static TweenAlpha Begin(GameObject go, float duration, float alpha, float delay = 0)
 	{
-		TweenAlpha t = go.GetComponent<TweenAlpha>() ?? go.AddComponent<TweenAlpha>();
-		t.to = alpha;
-		return Begin<TweenAlpha>(go, duration, delay);
+		return Begin<TweenAlpha>(go, duration, delay, t => t.to = alpha);
 	}
 }
 
@@ -73,9 +72,7 @@ public class TweenColor : UITweener
 	protected override void Sample(float f) { UIWidget w = GetComponent<UIWidget>(); if (w != null) w.color = Color.Lerp(from, to, f); }
 	public static TweenColor Begin(GameObject go, float duration, Color color)
 	{
-		TweenColor t = go.GetComponent<TweenColor>() ?? go.AddComponent<TweenColor>();
-		t.to = color;
-		return Begin<TweenColor>(go, duration, 0f);
+		return Begin<TweenColor>(go, duration, 0f, t => t.to = color);
 	}
 }
 
@@ -86,9 +83,7 @@ public class TweenPosition : UITweener
 	protected override void Sample(float f) { transform.localPosition = Vector3.Lerp(from, to, f); }
 	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
 	{
-		TweenPosition t = go.GetComponent<TweenPosition>() ?? go.AddComponent<TweenPosition>();
-		t.to = pos;
-		return Begin<TweenPosition>(go, duration, 0f);
+		return Begin<TweenPosition>(go, duration, 0f, t => t.to = pos);
 	}
 }
 
@@ -99,8 +94,6 @@ public class TweenScale : UITweener
 	protected override void Sample(float f) { transform.localScale = Vector3.Lerp(from, to, f); }
 	public static TweenScale Begin(GameObject go, float duration, Vector3 scale)
 	{
-		TweenScale t = go.GetComponent<TweenScale>() ?? go.AddComponent<TweenScale>();
-		t.to = scale;
-		return Begin<TweenScale>(go, duration, 0f);
+		return Begin<TweenScale>(go, duration, 0f, t => t.to = scale);
 	}
 }

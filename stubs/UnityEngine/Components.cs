@@ -40,7 +40,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public PhysicMaterial material { get; set; }
 	}
 	public class BoxCollider : Collider { }
 	public class PhysicMaterial : Object { public float bounciness { get; set; } }
@@ -95,8 +94,7 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Material() { }
-		public Material(Shader shader) { this.shader = shader; }
-		public Shader shader { get; set; }
+		public Material(Shader shader) { }
 		public Texture mainTexture { get; set; }
 	}
 

@@ -54,7 +54,6 @@ namespace UnityEngine
 			Attach(transform);
 			Engine.objects.Add(this);
 		}
-		internal GameObject(string name, bool register) : this(name) { }
 
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy
@@ -178,7 +177,6 @@ namespace UnityEngine
 		{
 			foreach (Coroutine c in Engine.coroutines) if (c.owner == this && c.methodName == methodName) c.done = true;
 		}
-		public void StopAllCoroutines() { foreach (Coroutine c in Engine.coroutines) if (c.owner == this) c.done = true; }
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -218,8 +216,6 @@ namespace UnityEngine
 				return new Vector3((float)(-sz * cy + cz * sx * sy), (float)(cz * cx), (float)(sz * sy + cz * sx * cy));
 			}
 		}
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 
 		public Transform Find(string name)
 		{

@@ -10,7 +10,7 @@ using System.Net.Http;
 namespace UnityEngine
 {
 	public enum RuntimePlatform { OSXEditor, WindowsEditor, IPhonePlayer, Android }
-	public enum KeyCode { None, A, D, Y, Escape, KeypadPlus, RightArrow, LeftArrow, Space }
+	public enum KeyCode { None, A, D, Y, Escape, KeypadPlus, RightArrow }
 
 	public static class Application
 	{
@@ -103,12 +103,9 @@ namespace UnityEngine
 		}
 
 		public static int GetInt(string key) { return values.TryGetValue(key, out string v) && int.TryParse(v, out int i) ? i : 0; }
-		public static float GetFloat(string key) { return values.TryGetValue(key, out string v) && float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : 0f; }
 		public static string GetString(string key) { return values.TryGetValue(key, out string v) ? v : ""; }
 		public static void SetInt(string key, int value) { values[key] = value.ToString(CultureInfo.InvariantCulture); Save(); }
-		public static void SetFloat(string key, float value) { values[key] = value.ToString(CultureInfo.InvariantCulture); Save(); }
 		public static void SetString(string key, string value) { values[key] = value; Save(); }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); Save(); }
 	}
 
@@ -127,8 +124,8 @@ namespace UnityEngine
 			}
 			catch (Exception e) { error = e.GetBaseException().Message; bytes = new byte[0]; }
 		}
-		public string url { get; }
-		public byte[] bytes { get; }
+		readonly string url;
+		readonly byte[] bytes;
 		public string error { get; }
 		public bool isDone { get { return true; } }
 		public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
