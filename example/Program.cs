@@ -113,6 +113,8 @@ public static class Commands
 		if (l != null) Print("  label \"" + l.text + "\"");
 		UISprite sp = go.GetComponent<UISprite>();
 		if (sp != null) Print("  sprite " + sp.spriteName);
+		UITexture tx = go.GetComponent<UITexture>();
+		if (tx != null && tx.mainTexture != null) Print("  texture " + tx.mainTexture.name);
 		AudioSource au = go.GetComponent<AudioSource>();
 		if (au != null) Print("  audio enabled " + au.enabled);
 		Rigidbody r = go.GetComponent<Rigidbody>();

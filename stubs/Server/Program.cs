@@ -2,7 +2,7 @@
 // that selnonia_ads asks for. A small HTTP/1.1 server on 127.0.0.1 that answers by path whatever
 // host a request names, so it can be the HTTP_PROXY target of the game's web traffic.
 // The players come from players.json and are kept in memory: results really move the ratings.
-// Start: dotnet run --project stubs/Server [PORT]   (or SERVER_PORT=PORT; default 8085)
+// Start: dotnet run --project stubs/Server [PORT]   (default 8085)
 //
 //   /online?id=ID                        players seen in the last hour (marks ID as seen)
 //   /player?id=ID&name=NAME              a player's id, name and rating (an unknown id is registered at 1000)
@@ -17,7 +17,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
 
-int port = args.Length > 0 ? int.Parse(args[0]) : int.TryParse(Environment.GetEnvironmentVariable("SERVER_PORT"), out int envPort) ? envPort : 8085;
+int port = args.Length > 0 ? int.Parse(args[0]) : 8085;
 var players = JsonSerializer.Deserialize<List<Player>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "players.json")), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
 var clock = Stopwatch.StartNew();
 foreach (var pl in players) pl.LastSeen = -pl.LastSeenMinutes * 60;
@@ -48,7 +48,7 @@ void Serve(TcpClient client)
 		// A proxied request names the whole URL; a direct one only the path.
 		string target = requestLine.Split(' ')[1];
 		var (status, type, body) = Answer(new Uri(target.StartsWith("/") ? "http://" + host + target : target));
-		string reason = status == 200 ? "OK" : status == 404 ? "Not Found" : "Bad Request";
+		string reason = status == 200 ? "OK" : "Not Found";
 		byte[] head = Encoding.ASCII.GetBytes($"HTTP/1.1 {status} {reason}\r\nContent-Type: {type}\r\nContent-Length: {body.Length}\r\nConnection: close\r\n\r\n");
 		stream.Write(head);
 		stream.Write(body);
