@@ -86,6 +86,8 @@ public static class Scenes
 		ball.AddComponent<powerUps_>();
 		bs._ballShadow = Obj("ballShadow").transform;
 		bs.pmat = new PhysicMaterial { name = "ballMaterial" };
+		// The striker's and keeper's shot boosts (zero would stop the ball on their touch).
+		bs.gkCritShootVector = bs.strikerCritShootVector = Vector3.one * 1.5f;
 		m._Top = ball;
 		bs.blue1 = Player("BluePlayer1", "player1_1", -7, ball);
 		bs.blue2 = m.blue2 = Player("BluePlayer2", "player1_2", -3, ball);
