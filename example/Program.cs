@@ -1,6 +1,7 @@
-// The host's part (README): registers the two scenes, opens the loading screen and runs the game on
-// the simulated clock, one typed command a line, until the input ends or the game quits.
-//   dotnet run --project example -- [--prefs FILE]
+// The host's part (README): registers the scenes, opens the loading screen (or, with --scene, that
+// scene) and runs the game on the simulated clock, one typed command a line, until the input ends or
+// the game quits.
+//   dotnet run --project example -- [--prefs FILE] [--scene N]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,7 +16,8 @@ Engine.ScreenHeight = 720;
 int prefs = Array.IndexOf(args, "--prefs");
 if (prefs >= 0 && prefs + 1 < args.Length) PlayerPrefs.Open(args[prefs + 1]);
 Scenes.Register();
-Engine.LoadScene(0);
+int scene = Array.IndexOf(args, "--scene");
+Engine.LoadScene(scene >= 0 && scene + 1 < args.Length ? int.Parse(args[scene + 1]) : 0);
 string line;
 while (!Engine.HasQuit && (line = Console.ReadLine()) != null) Commands.Run(line);
 
@@ -119,10 +121,14 @@ public static class Commands
 		if (au != null) Print("  audio enabled " + au.enabled);
 		Rigidbody r = go.GetComponent<Rigidbody>();
 		if (r != null) Print("  rigidbody velocity " + r.velocity + ", kinematic " + r.isKinematic);
+		Rigidbody2D r2 = go.GetComponent<Rigidbody2D>();
+		if (r2 != null) Print("  rigidbody2D velocity " + r2.velocity);
+		HingeJoint2D h = go.GetComponent<HingeJoint2D>();
+		if (h != null) Print("  hinge motor speed " + h.motor.motorSpeed);
 		Collider c = go.GetComponent<Collider>();
 		if (c != null) Print("  collider enabled " + c.enabled);
 		Renderer re = go.GetComponent<Renderer>();
-		if (re != null) Print("  renderer enabled " + re.enabled + (re.material.mainTexture != null ? ", texture " + re.material.mainTexture.name : "") + (re is SpriteRenderer sr ? ", colour " + sr.color : ""));
+		if (re != null) Print("  renderer enabled " + re.enabled + (re.material.mainTexture != null ? ", texture " + re.material.mainTexture.name : "") + (re is SpriteRenderer sr ? ", colour " + sr.color + (sr.sprite != null ? ", sprite " + sr.sprite.name : "") : ""));
 	}
 
 	static void Print(string s) { Engine.Output.WriteLine(s); }

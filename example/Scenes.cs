@@ -1,7 +1,7 @@
 // The two scenes, built in code as the editor's scene files would hold them (no scene files here):
 // scene 0 the loading screen, scene 1 the game with every object that src/ finds by name or tag,
-// the components it takes from them and the inspector values that the jobs read. Art and sound are
-// blank placeholders.
+// the components it takes from them and the inspector values that the jobs read, scene 2 the 2D
+// boxer and launch pads. Art and sound are blank placeholders.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -17,6 +17,7 @@ public static class Scenes
 	{
 		Engine.RegisterScene(0, Loading);
 		Engine.RegisterScene(1, Game);
+		Engine.RegisterScene(2, Boxing);
 	}
 
 	/// <summary>An object by name or path, active ones first, then inactive ones.</summary>
@@ -107,30 +108,12 @@ public static class Scenes
 		GameObject bug = Obj("bugControl");
 		bug.AddComponent<BoxCollider>();
 		bug.AddComponent<bugScript>().m = m;
-		foreach (string pad in new[] { "shooterLeft", "shooterRight" })
-		{
-			GameObject p = Obj(pad);
-			p.AddComponent<shooterShoot>();
-			Obj("New Sprite", p).AddComponent<SpriteRenderer>();
-		}
-		Obj("Top").AddComponent<Rigidbody2D>();
 		foreach (string n in new[] { "YELLOWpowerupballBiggerObj", "YELLOWpowerupballSmallerObj", "GREENpowerupHeadOwnIncrease", "GREENpowerupHeadOppDecrease", "GREENpowerupPlayerJumpIncrease", "GREENpowerupPlayerOppFreeze", "GREENpowerupBasketSmaller", "GREENpowerupBasketOwnDecrease", "GREENpowerupBasketOppIncrease", "REDpowerupBasketBigger", "REDpowerupBasketOppDecrease", "REDpowerupBasketOwnIncrease", "REDpowerupHeadOppIncrease", "REDpowerupHeadOwnDecrease", "REDpowerupPlayerJumpDecrease", "REDpowerupPlayerOwnFreeze" })
 		{
 			GameObject p = Obj(n);
 			p.AddComponent<BoxCollider>();
 			p.AddComponent<powerUps_Taken>().thisPowerUp = n.Substring(0, n.IndexOf("powerup")).ToLower();
 		}
-		// The 2D boxer: hidden, since its Update logs its ground flag every frame; a test shows it.
-		GameObject boxer = Obj("Boxer", null, false);
-		boxer.AddComponent<Rigidbody2D>();
-		boxer.AddComponent<PlayerScript>().mouths = new[] { new Sprite { name = "mouthOpen" }, new Sprite { name = "mouthClosed" } };
-		foreach (string arm in new[] { "RightArm", "LeftArm" })
-		{
-			GameObject upper = Obj(arm, boxer);
-			upper.AddComponent<HingeJoint2D>();
-			Obj("Leg1", upper).AddComponent<HingeJoint2D>();
-		}
-		Obj("Mouth", Obj("Head", boxer)).AddComponent<SpriteRenderer>();
 		m.rainObj = Obj("rain", null, false);
 		m.snowObj = Obj("snow", null, false);
 
@@ -296,6 +279,33 @@ public static class Scenes
 
 		// The rest of MainScript's panels, buttons and effect sprites: plain objects, hidden.
 		Fill(m, m, Obj("Panels", ui));
+	}
+
+	/// <summary>Scene 2, the 2D parts that the soccer scene does not use: the boxer, the two launch
+	/// pads, their ball "Top" and the sound source that the pads play.</summary>
+	public static void Boxing()
+	{
+		Objects.Clear();
+		GameObject fx = Obj("effectSource", null, true, "effectSource");
+		fx.AddComponent<AudioSource>();
+		Fill(fx.AddComponent<effectController>(), null, null);
+		GameObject boxer = Obj("Boxer");
+		boxer.AddComponent<Rigidbody2D>();
+		boxer.AddComponent<PlayerScript>().mouths = new[] { new Sprite { name = "mouthOpen" }, new Sprite { name = "mouthClosed" } };
+		foreach (string arm in new[] { "RightArm", "LeftArm" })
+		{
+			GameObject upper = Obj(arm, boxer);
+			upper.AddComponent<HingeJoint2D>();
+			Obj("Leg1", upper).AddComponent<HingeJoint2D>();
+		}
+		Obj("Mouth", Obj("Head", boxer)).AddComponent<SpriteRenderer>();
+		foreach (string pad in new[] { "shooterLeft", "shooterRight" })
+		{
+			GameObject p = Obj(pad);
+			p.AddComponent<shooterShoot>();
+			Obj("New Sprite", p).AddComponent<SpriteRenderer>();
+		}
+		Obj("Top").AddComponent<Rigidbody2D>();
 	}
 
 	static GameObject Obj(string name, GameObject parent = null, bool active = true, string tag = null)

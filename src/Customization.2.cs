@@ -378,8 +378,10 @@ public partial class Customization : MonoBehaviour {
 
 	/// <summary>
 	/// Escape: the "2" keys, written when the screen opened, hold the choices from before editing.
+	/// The menu is left as it was before the screen opened, without the mode cpuvscpuPlayerStart set.
 	/// </summary>
 	public void closeCustomize(){
+		m._cpuvscpumode = false;
 		PlayerPrefs.SetInt("sira_bluepivot", PlayerPrefs.GetInt("sira_bluepivot2"));
 		PlayerPrefs.SetInt("sira_blueguard", PlayerPrefs.GetInt("sira_blueguard2"));
 		PlayerPrefs.SetInt("sira_redpivot", PlayerPrefs.GetInt("sira_redpivot2"));

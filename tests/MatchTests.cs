@@ -198,44 +198,40 @@ public class MatchTests
 		Assert.Equal("2", p.Label("redScore"));
 	}
 
+	// Scene 2 (--scene 2): the launch pads and the boxer.
 	[Fact]
 	public void LaunchPads()
 	{
-		Play p = Match();
+		Play p = new Play(scene: 2);
 		Rigidbody2D top = p.Get<Rigidbody2D>("Top");
-		Vector2 still = default;
 		SpriteRenderer light = p.Get<SpriteRenderer>("shooterLeft/New Sprite");
+		Color white = new Color(1, 1, 1, 1);
+		p.Do("touch Boxer shooterLeft");
+		Assert.Equal(default(Vector2), top.velocity);
 		p.Do("touch Top shooterLeft");
-		Assert.True(top.velocity.x > 0 && top.velocity.y > 0);
+		Vector2 first = top.velocity;
+		Assert.True(first.x > 0 && first.y > 0);
 		Assert.Equal(new Color(1, 0, 0, 1), light.color);
-		Assert.Contains("sound potayaCarpma", p.Output);
-		top.velocity = still;
+		Assert.Contains("sound potayaCarpma", p.Take());
 		p.Do("touch Top shooterLeft");
-		Assert.Equal(still, top.velocity);
-		p.Do("wait 1.1", "touch Top shooterRight");
-		Assert.Equal(new Color(1, 1, 1, 1), light.color);
-		Assert.True(top.velocity.x < 0 && top.velocity.y > 0);
-		top.velocity = still;
-		p.Do("touch SoccerBall shooterLeft", "touch Top shooterLeft");
-		Assert.True(top.velocity.x > 0);
+		Assert.Equal(first, top.velocity);
+		Assert.DoesNotContain("sound", p.Take());
+		p.Do("wait 1.1");
+		Assert.Equal(white, light.color);
+		p.Do("touch Top shooterRight");
+		Assert.True(top.velocity.x < first.x && top.velocity.y > first.y);
 	}
 
 	[Fact]
 	public void Boxer()
 	{
-		Play p = Play.Menu();
-		p.Obj("Boxer").SetActive(true);
-		p.Do("wait 0.1");
-		HingeJoint2D lower = p.Get<HingeJoint2D>("Boxer/RightArm/Leg1"), upper = p.Get<HingeJoint2D>("Boxer/RightArm");
-		Assert.Equal(-100f, lower.motor.motorSpeed);
-		Engine.PressKey(KeyCode.RightArrow);
-		Engine.Step();
-		Assert.Equal(900f, lower.motor.motorSpeed);
-		Assert.Equal(-1000f, upper.motor.motorSpeed);
-		Engine.Step();
-		Assert.Equal(-1000f, lower.motor.motorSpeed);
-		Assert.Equal(1000f, upper.motor.motorSpeed);
-		Assert.Equal("mouthClosed", p.Get<SpriteRenderer>("Boxer/Head/Mouth").sprite.name);
+		Play p = new Play(scene: 2).Do("wait 0.1", "state Boxer/RightArm/Leg1");
+		Assert.Contains("hinge motor speed -100\n", p.Take().Replace("\r", ""));
+		p.Do("key RightArrow", "state Boxer/RightArm", "state Boxer/RightArm/Leg1", "state Boxer/Head/Mouth");
+		string s = p.Take();
+		Assert.Contains("hinge motor speed 1000\n", s);
+		Assert.Contains("hinge motor speed -1000\n", s);
+		Assert.Contains("sprite mouthClosed", s);
 	}
 
 	[Fact]

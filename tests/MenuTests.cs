@@ -295,6 +295,15 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void EscapeOutOfCpuAgainstCpuCustomizeLeavesThatMode()
+	{
+		Play p = Play.Menu().Do(MenuTap + "cpuvscpuPlayerStart", "wait 0.5", "key Escape", "wait 0.5", "key Escape");
+		Assert.True(On(p, "quitPanel") && !On(p, "InGamePanel"));
+		p.Do("tap MainObj quitBackFunction", MenuTap + "twoPlayerStart", "wait 0.5", MenuTap + "readyToGoMatchSettingsScreen", "wait 0.5", MenuTap + "StartAfterMatchSettings", "wait 1");
+		Assert.Equal("BLUE TEAM/RED TEAM", Names(p));
+	}
+
+	[Fact]
 	public void QuitCountdownRunsOutAndStartsOver()
 	{
 		Play p = Play.Menu().Do("key Escape", "wait 7");

@@ -12,8 +12,8 @@ public sealed class Play
 {
 	readonly StringWriter output = new StringWriter();
 
-	/// <summary>A launch; with a prefs file, saved data lasts across launches.</summary>
-	public Play(string prefsFile = null)
+	/// <summary>A launch; with a prefs file, saved data lasts across launches; scene is --scene's.</summary>
+	public Play(string prefsFile = null, int scene = 0)
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Engine.Reset();
@@ -21,7 +21,7 @@ public sealed class Play
 		Engine.Output = output;
 		if (prefsFile != null) PlayerPrefs.Open(prefsFile);
 		Scenes.Register();
-		Engine.LoadScene(0);
+		Engine.LoadScene(scene);
 	}
 
 	/// <summary>A launch that has reached the main menu, with the daily reward closed.</summary>
