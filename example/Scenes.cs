@@ -1,4 +1,4 @@
-// The two scenes, built in code as the editor's scene files would hold them (no scene files here):
+// The three scenes, built in code as the editor's scene files would hold them (no scene files here):
 // scene 0 the loading screen, scene 1 the game with every object that src/ finds by name or tag,
 // the components it takes from them and the inspector values that the jobs read, scene 2 the 2D
 // boxer and launch pads. Art and sound are blank placeholders.

@@ -1,4 +1,4 @@
-// Starts the game as the example does (its two scenes, a new engine) and drives it with the
+// Starts the game as the example does (its scenes, a new engine) and drives it with the
 // example's typed commands; the output is kept for the assertions.
 using System;
 using System.Globalization;
