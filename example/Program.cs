@@ -124,7 +124,7 @@ public static class Commands
 		Rigidbody2D r2 = go.GetComponent<Rigidbody2D>();
 		if (r2 != null) Print("  rigidbody2D velocity " + r2.velocity);
 		HingeJoint2D h = go.GetComponent<HingeJoint2D>();
-		if (h != null) Print("  hinge motor speed " + h.motor.motorSpeed);
+		if (h != null) Print("  hinge motor speed " + h.motor.motorSpeed + (h.useMotor ? "" : ", motor off"));
 		Collider c = go.GetComponent<Collider>();
 		if (c != null) Print("  collider enabled " + c.enabled);
 		Renderer re = go.GetComponent<Renderer>();

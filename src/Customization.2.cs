@@ -193,16 +193,15 @@ public partial class Customization : MonoBehaviour {
 
 	/// <summary>
 	/// Sets the guard's preview and in-game models and refreshes the guard counter label. The
-	/// texture and the label read different PlayerPrefs keys, so they change independently of each
-	/// other.
+	/// texture and the label both read "sira_blueguard".
 	/// </summary>
 	public void blueguardStart(){
-		// The texture index comes from "sira_bluepivot" and is used without a range check. An
+		// The texture index comes from "sira_blueguard" and is used without a range check. An
 		// out-of-range value throws here, before the in-game model or the label is touched.
-		dummyblueguard_.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")];
+		dummyblueguard_.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_blueguard")];
 		// Receives the same texture as the preview model on the line above, keeping the two guard
 		// models matched.
-		dummyblueguard_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_bluepivot")];
+		dummyblueguard_Real.transform.FindChild("Base_mesh").gameObject.GetComponent<SkinnedMeshRenderer>().material.mainTexture = Blue_formalar[UnityEngine.PlayerPrefs.GetInt("sira_blueguard")];
 		
 		// The counter reads "sira_blueguard", which defaults to 0 when unsaved. It follows the
 		// same rule as the pivot label: text is written only for values 0 to 39, shown one-based.

@@ -461,8 +461,8 @@ public class MainMenuScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Declared as a lockout for the start match button. StartAfterMatchSettings never reads it, so
-    /// the 1.5 s lockout does not block that method.
+    /// Lockout for the start match button: StartAfterMatchSettings does nothing for 1.5 s after it
+    /// ran.
     /// </summary>
     bool startMatchButtonSpamFlag = true;
 
@@ -482,6 +482,7 @@ public class MainMenuScript : MonoBehaviour
     /// </summary>
     public void StartAfterMatchSettings()
     {
+        if (!startMatchButtonSpamFlag) return;
 
         GameObject.Find("MainObj").GetComponent<Customization>().successcloseCustomize();
 

@@ -3422,6 +3422,7 @@ if(winnerTeam==0)
 			FixturStarting();
 			
 			fiksturbackbuttonClose();
+			afterrewCount2.GetComponent<UILabel>().text="150";
 			
 			
 		}
@@ -3431,6 +3432,7 @@ if(winnerTeam==0)
 			FixturStarting();
 			
 			fiksturbackbuttonClose();
+			afterrewCount2.GetComponent<UILabel>().text="500";
 		}
 		else if(PlayerPrefs.GetInt("whichTournament")==3)
 		{
@@ -3438,6 +3440,7 @@ if(winnerTeam==0)
 			FixturStarting();
 			
 			fiksturbackbuttonClose();
+			afterrewCount2.GetComponent<UILabel>().text="1400";
 		}
 		
 		

@@ -1389,7 +1389,7 @@ public class PlayerController2 : MonoBehaviour
     {
         if (gameObject.name == "BluePlayer2")
         {
-            if ((isRed2Arm == true))
+            if ((isBlue2Arm == true))
             {
                 if (hitCount % 2 != 0)
                 {

@@ -40,6 +40,8 @@ public class PlayerScript : MonoBehaviour {
 		
 		rightDownArm.GetComponent<HingeJoint2D>().useMotor=true;
 		rightUpperArm.GetComponent<HingeJoint2D>().useMotor=true;
+		leftDownArm.GetComponent<HingeJoint2D>().useMotor=true;
+		leftUpperArm.GetComponent<HingeJoint2D>().useMotor=true;
 		
 		// normalMotor is a struct, so each assignment to a joint's motor copies it. That is why
 		// one value can be reused with a new speed for each joint.
@@ -116,11 +118,12 @@ public class PlayerScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Called when a hit lands. Righting stays off for a random 1 to 3 seconds; repeated hits each
-	/// start another timer.
+	/// Called when a hit lands. Righting stays off for a random 1 to 3 seconds; a repeated hit
+	/// replaces the running timer.
 	/// </summary>
 	public void PunchArrived(){
 		sleepOnGraund=true;		
+		StopCoroutine("SleepCD");
 		StartCoroutine("SleepCD");
 	}
 	

@@ -275,12 +275,12 @@ public class ballStart : MonoBehaviour
 
                     if (bl2.shootForceEnableFlag == true && bl2.isShootingNow == true)
                     {
-                        // The red striker's position is compared with blue2, not red2.
-                        if (transform.position.z > blue2.transform.position.z)
+                        // Red plays toward -z: the mirror of the blue striker case.
+                        if (transform.position.z < red2.transform.position.z)
                         {
                             if (bl2.isStunnedKafaPunch == false)
                             {
-                                if (r.velocity.z > 0)
+                                if (r.velocity.z < 0)
                                 {
                                     if (r.velocity.y > 0)
                                     {

@@ -28,10 +28,10 @@ public class effectControllerBall : MonoBehaviour {
                 GetComponent<AudioSource>().PlayOneShot(ballSek1);
             }
             else if (aa == 1) {
-                GetComponent<AudioSource>().PlayOneShot(ballSek1);
+                GetComponent<AudioSource>().PlayOneShot(ballSek2);
             }
             else if (aa == 2) {
-                GetComponent<AudioSource>().PlayOneShot(ballSek1);
+                GetComponent<AudioSource>().PlayOneShot(ballSek3);
             }
             StartCoroutine(fixerBallHit());
 

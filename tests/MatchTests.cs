@@ -50,6 +50,12 @@ public class MatchTests
 		p.Do(Cups, "wait 1", "tap MainObj tournament_2", "wait 1");
 		Assert.False(Shown(p, "needAmateurPanel"));
 		Assert.True(Shown(p, "insuffPanel"));
+		// The second cup, won without a loss before it: its own reward.
+		p.Do("key Escape", "tap MainMenuButtonsPanel claimclaim 100", "wait 2", "tap MainObj tournament_2", "wait 1", "tap MainObj pickCountry TUR", "wait 2");
+		Goals(p.Do("tap MainObj fiksturstartmatch1").Do(Ready), "redGoalTrigger");
+		Goals(p.Do("tap MainObj startSecondMatchAfterFirstWin").Do(Ready), "redGoalTrigger");
+		p.Do("tap MainObj getRewardAfterSecondWin", "wait 3");
+		Assert.Equal(500, Gold);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -225,8 +231,9 @@ public class MatchTests
 	[Fact]
 	public void Boxer()
 	{
-		Play p = new Play(scene: 2).Do("wait 0.1", "state Boxer/RightArm/Leg1");
-		Assert.Contains("hinge motor speed -100\n", p.Take().Replace("\r", ""));
+		// Both arms' hinges drive.
+		Play p = new Play(scene: 2).Do("wait 0.1", "state Boxer/RightArm/Leg1", "state Boxer/LeftArm/Leg1");
+		Assert.Equal(2, p.Take().Replace("\r", "").Split("hinge motor speed -100\n").Length - 1);
 		p.Do("key RightArrow", "state Boxer/RightArm", "state Boxer/RightArm/Leg1", "state Boxer/Head/Mouth");
 		string s = p.Take();
 		Assert.Contains("hinge motor speed 1000\n", s);

@@ -33,7 +33,7 @@ public class MenuTests
 
 	static string Jerseys(Play p)
 	{
-		return string.Join(",", new[] { "BluePlayer2", "RedPlayer1", "blueStrikerPreview", "redKeeperPreview" }.Select(n => p.Obj(n).transform.Find("Base_mesh").GetComponent<SkinnedMeshRenderer>().material.mainTexture.name)) + "," + p.Label("bluepivotCounter") + "," + p.Label("redguardCounter");
+		return string.Join(",", new[] { "BluePlayer2", "RedPlayer1", "blueStrikerPreview", "redKeeperPreview", "BluePlayer1", "blueKeeperPreview" }.Select(n => p.Obj(n).transform.Find("Base_mesh").GetComponent<SkinnedMeshRenderer>().material.mainTexture.name)) + "," + p.Label("bluepivotCounter") + "," + p.Label("redguardCounter");
 	}
 
 	[Fact]
@@ -278,12 +278,17 @@ public class MenuTests
 		{
 			PlayerPrefs.SetInt("sira_bluepivot", 3);
 			PlayerPrefs.SetInt("sira_redguard", 5);
+			PlayerPrefs.SetInt("sira_blueguard", 6);
 			c.bluepivotStart();
 			c.redguardStart();
+			c.blueguardStart();
 			return Jerseys(p);
 		};
 		string before = Jerseys(p), edited = Edit();
 		Assert.NotEqual(before, edited);
+		// The keeper wears his own choice, not the striker's.
+		Assert.StartsWith("jersey4,", edited);
+		Assert.Contains(",jersey7,jersey7,", edited);
 		p.Do("key Escape", "wait 0.5");
 		Assert.False(On(p, "CustomizePanel"));
 		Assert.Equal(before, Jerseys(p));
