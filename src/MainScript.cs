@@ -2936,18 +2936,18 @@ public void playersReset()
 		
 		TweenAlpha.Begin(GameObject.Find("EndGamePanel").gameObject, 0.7f, 1);
 		
-		TweenPosition tps = TweenPosition.Begin(GameObject.Find("BlueWins"), 1f, new Vector3(0,0.178f*1000,0));
-		tps.animationCurve=easeCurveIn;
+		TweenPosition winsTween = TweenPosition.Begin(GameObject.Find("BlueWins"), 1f, new Vector3(0,0.178f*1000,0));
+		winsTween.animationCurve=easeCurveIn;
 		
-		TweenPosition tpss = TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.9f, new Vector3(0,-0.244f*1000,0));
-		tpss.animationCurve=easeCurveIn;
+		TweenPosition menuTween = TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.9f, new Vector3(0,-0.244f*1000,0));
+		menuTween.animationCurve=easeCurveIn;
 
-		TweenPosition tpsss = TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.9f, new Vector3(0,-0.044f*1000,0));
-		tpsss.animationCurve=easeCurveIn;
+		TweenPosition rematchTween = TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.9f, new Vector3(0,-0.044f*1000,0));
+		rematchTween.animationCurve=easeCurveIn;
 
 
-		TweenPosition tpsssss = TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.9f, new Vector3(0,-0.144f*1000,0));
-		tpsssss.animationCurve=easeCurveIn;
+		TweenPosition shareTween = TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.9f, new Vector3(0,-0.144f*1000,0));
+		shareTween.animationCurve=easeCurveIn;
 		
 		backButtonOutFunction();
 	}
@@ -2959,18 +2959,18 @@ public void playersReset()
 		
 		TweenAlpha.Begin(GameObject.Find("EndGamePanel").gameObject, 0.7f, 1);
 		
-		TweenPosition tps=TweenPosition.Begin(GameObject.Find("RedWins"), 1f, new Vector3(0,0.178f*1000,0));
-		tps.animationCurve=easeCurveIn;
+		TweenPosition winsTween=TweenPosition.Begin(GameObject.Find("RedWins"), 1f, new Vector3(0,0.178f*1000,0));
+		winsTween.animationCurve=easeCurveIn;
 		
-		TweenPosition tpss=TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.9f, new Vector3(0,-0.244f*1000,0));
-		tpss.animationCurve=easeCurveIn;
+		TweenPosition menuTween=TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.9f, new Vector3(0,-0.244f*1000,0));
+		menuTween.animationCurve=easeCurveIn;
 
-		TweenPosition tpsss=TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.9f, new Vector3(0,-0.044f*1000,0));
-		tpsss.animationCurve=easeCurveIn;
+		TweenPosition rematchTween=TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.9f, new Vector3(0,-0.044f*1000,0));
+		rematchTween.animationCurve=easeCurveIn;
 
 
-		TweenPosition tpsssss=TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.9f, new Vector3(0,-0.144f*1000,0));
-		tpsssss.animationCurve=easeCurveIn;
+		TweenPosition shareTween=TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.9f, new Vector3(0,-0.144f*1000,0));
+		shareTween.animationCurve=easeCurveIn;
 		
 		backButtonOutFunction();
 	}
@@ -3621,20 +3621,20 @@ public void startSecondMatchAfterFirstWin()
 		
 		// These positions, e.g. 0.700*1000 = 700, move the result banners and buttons back off
 		// screen.
-		TweenPosition tps=TweenPosition.Begin(GameObject.Find("BlueWins"), 0.4f, new Vector3(0,0.700f*1000,0));
-		tps.animationCurve=easeCurveOut;
+		TweenPosition blueWinsTween=TweenPosition.Begin(GameObject.Find("BlueWins"), 0.4f, new Vector3(0,0.700f*1000,0));
+		blueWinsTween.animationCurve=easeCurveOut;
 		
-		TweenPosition tpsd=TweenPosition.Begin(GameObject.Find("RedWins"), 0.4f, new Vector3(0,0.700f*1000,0));
-		tpsd.animationCurve=easeCurveOut;
+		TweenPosition redWinsTween=TweenPosition.Begin(GameObject.Find("RedWins"), 0.4f, new Vector3(0,0.700f*1000,0));
+		redWinsTween.animationCurve=easeCurveOut;
 		
-		TweenPosition tpss=TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.4f, new Vector3(0,0.803f*1000,0));
-		tpss.animationCurve=easeCurveOut;
+		TweenPosition menuTween=TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.4f, new Vector3(0,0.803f*1000,0));
+		menuTween.animationCurve=easeCurveOut;
 
-		TweenPosition tpsss=TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.4f, new Vector3(0,0.603f*1000,0));
-		tpsss.animationCurve=easeCurveOut;
+		TweenPosition rematchTween=TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.4f, new Vector3(0,0.603f*1000,0));
+		rematchTween.animationCurve=easeCurveOut;
 
-		TweenPosition tpsssss=TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.4f, new Vector3(0,0.701f*1000,0));
-		tpsssss.animationCurve=easeCurveOut;
+		TweenPosition shareTween=TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.4f, new Vector3(0,0.701f*1000,0));
+		shareTween.animationCurve=easeCurveOut;
 		
 		
 		returnMenuinGame();
@@ -3648,20 +3648,20 @@ public void startSecondMatchAfterFirstWin()
 		
 		TweenAlpha.Begin(GameObject.Find("EndGamePanel").gameObject, 0.3f, 0);
 		
-		TweenPosition tps=TweenPosition.Begin(GameObject.Find("BlueWins"), 0.4f, new Vector3(0,0.700f*1000,0));
-		tps.animationCurve=easeCurveOut;
+		TweenPosition blueWinsTween=TweenPosition.Begin(GameObject.Find("BlueWins"), 0.4f, new Vector3(0,0.700f*1000,0));
+		blueWinsTween.animationCurve=easeCurveOut;
 		
-		TweenPosition tpsd=TweenPosition.Begin(GameObject.Find("RedWins"), 0.4f, new Vector3(0,0.700f*1000,0));
-		tpsd.animationCurve=easeCurveOut;
+		TweenPosition redWinsTween=TweenPosition.Begin(GameObject.Find("RedWins"), 0.4f, new Vector3(0,0.700f*1000,0));
+		redWinsTween.animationCurve=easeCurveOut;
 		
-		TweenPosition tpss=TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.4f, new Vector3(0,0.803f*1000,0));
-		tpss.animationCurve=easeCurveOut;
+		TweenPosition menuTween=TweenPosition.Begin(GameObject.Find("menuButtonEndGame"), 0.4f, new Vector3(0,0.803f*1000,0));
+		menuTween.animationCurve=easeCurveOut;
 
-		TweenPosition tpsss=TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.4f, new Vector3(0,0.603f*1000,0));
-		tpsss.animationCurve=easeCurveOut;
+		TweenPosition rematchTween=TweenPosition.Begin(GameObject.Find("rematchButtonEndGame"), 0.4f, new Vector3(0,0.603f*1000,0));
+		rematchTween.animationCurve=easeCurveOut;
 
-		TweenPosition tpsssss=TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.4f, new Vector3(0,0.701f*1000,0));
-		tpsssss.animationCurve=easeCurveOut;
+		TweenPosition shareTween=TweenPosition.Begin(GameObject.Find("fbShareButtonEndGame"), 0.4f, new Vector3(0,0.701f*1000,0));
+		shareTween.animationCurve=easeCurveOut;
 		
 		backButtonInFunction();
 	}

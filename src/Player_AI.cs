@@ -12,7 +12,7 @@ public class Player_AI : MonoBehaviour {
 	bool canKick2;
 	bool cpuFlag;
 	private Transform ballPoint;
-	private GameObject p1,p3;	
+	private GameObject bluePlayer2,redPlayer2;	
 	#region SCRIPTLERI TUTMAK ICIN
 	private MainScript m;
 	#endregion
@@ -41,8 +41,8 @@ public class Player_AI : MonoBehaviour {
 
 		// Both fighters must exist under these exact names when Start runs, or Find returns null
 		// and the distance checks throw.
-		p1=GameObject.Find("BluePlayer2").gameObject;
-		p3=GameObject.Find("RedPlayer2").gameObject;
+		bluePlayer2=GameObject.Find("BluePlayer2").gameObject;
+		redPlayer2=GameObject.Find("RedPlayer2").gameObject;
 
 		startWaitFlag=true;
 		startWaitFlag_=true;
@@ -87,13 +87,13 @@ public class Player_AI : MonoBehaviour {
 	/// Cooldown of 0.4 to 1 second before the close-range reaction can fire again.
 	/// </summary>
 	IEnumerator canKick2Changer(){
-		float q=Random.Range(0.4f,1f);
-		yield return new WaitForSeconds(q);
+		float cooldown=Random.Range(0.4f,1f);
+		yield return new WaitForSeconds(cooldown);
 		canKick2=true;
 	}
 	IEnumerator canKick2Changer_(){
-		float q=Random.Range(0.4f,1f);
-		yield return new WaitForSeconds(q);
+		float cooldown=Random.Range(0.4f,1f);
+		yield return new WaitForSeconds(cooldown);
 		canKick2_=true;
 	}
 	
@@ -107,12 +107,12 @@ public class Player_AI : MonoBehaviour {
 			// Within 1.5 units, any running kick cycle is stopped and a fresh one starts at once,
 			// so the opponent reacts to closeness instead of waiting out its 1 to 2.5 second
 			// pause.
-			if(Vector2.Distance(p3.gameObject.transform.position,p1.gameObject.transform.position)<1.5f && canKick2 && !startWaitFlag){
+			if(Vector2.Distance(redPlayer2.gameObject.transform.position,bluePlayer2.gameObject.transform.position)<1.5f && canKick2 && !startWaitFlag){
 				StartCoroutine("canKick2Changer");
 				canKick2=false;
 				// kickFunc sets canKick=false at its start, so stopping it mid-cycle would leave
-				// canKick false and the CPU would never kick again. Setting it true here keeps
-				// that from happening.
+				// canKick false and the CPU would never kick again. Starting it again at once lets
+				// the new cycle set it back.
 				StopCoroutine("kickFunc");
 				canKick=true;
 				StartCoroutine("kickFunc");
@@ -126,7 +126,7 @@ public class Player_AI : MonoBehaviour {
 		
 		if(cpuFlag && GameObject.Find("MainObj").gameObject.GetComponent<MainScript>()._cpuvscpumode){
 			
-			if(Vector2.Distance(p3.gameObject.transform.position,p1.gameObject.transform.position)<1.5f && canKick2_ && !startWaitFlag_){
+			if(Vector2.Distance(redPlayer2.gameObject.transform.position,bluePlayer2.gameObject.transform.position)<1.5f && canKick2_ && !startWaitFlag_){
 				Debug.Log("yakin");
 				StartCoroutine("canKick2Changer_");
 				canKick2_=false;
@@ -159,7 +159,7 @@ public class Player_AI : MonoBehaviour {
 			}			
 		} else if (PlayerPrefs.GetInt ("isMultiplayer_") == 1) {
 			// Online, the kick is pressed only once the connection status reads NetVerified, and
-			// it uses the button for the local side (0 blue, 1 red).
+			// it uses the button for the opponent's side (currentSide 0 plays red, so blue).
 			if (PlayerPrefs.GetString ("netStatus_") == "NetVerified") {
 				if (PlayerPrefs.GetInt ("currentSide") == 0) {
 					GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickHold ();

@@ -271,26 +271,26 @@ public class ballStart : MonoBehaviour
             {
                 if (coll.gameObject.name != "Head_jnt")
                 {
-                    PlayerController2 bl2 = red2.GetComponent<PlayerController2>();
+                    PlayerController2 r2 = red2.GetComponent<PlayerController2>();
 
-                    if (bl2.shootForceEnableFlag == true && bl2.isShootingNow == true)
+                    if (r2.shootForceEnableFlag == true && r2.isShootingNow == true)
                     {
                         // Red plays toward -z: the mirror of the blue striker case.
                         if (transform.position.z < red2.transform.position.z)
                         {
-                            if (bl2.isStunnedKafaPunch == false)
+                            if (r2.isStunnedKafaPunch == false)
                             {
                                 if (r.velocity.z < 0)
                                 {
                                     if (r.velocity.y > 0)
                                     {
                                         r.velocity = new Vector3(r.velocity.x, r.velocity.y * strikerCritShootVector.y, r.velocity.z * strikerCritShootVector.z);
-                                        bl2.shootForceFuncChanger();
+                                        r2.shootForceFuncChanger();
                                     }
                                     else
                                     {
                                         r.velocity = new Vector3(r.velocity.x, r.velocity.y * strikerCritShootVector.y * -1, r.velocity.z * strikerCritShootVector.z);
-                                        bl2.shootForceFuncChanger();
+                                        r2.shootForceFuncChanger();
                                     }
                                 }
 

@@ -23,14 +23,14 @@ public class effectControllerBall : MonoBehaviour {
 	public void PlayBallHit()
     {
         if (isAvailableBall) {
-            int aa = Random.Range(0, 3);
-            if (aa == 0) {
+            int rndm = Random.Range(0, 3);
+            if (rndm == 0) {
                 GetComponent<AudioSource>().PlayOneShot(ballSek1);
             }
-            else if (aa == 1) {
+            else if (rndm == 1) {
                 GetComponent<AudioSource>().PlayOneShot(ballSek2);
             }
-            else if (aa == 2) {
+            else if (rndm == 2) {
                 GetComponent<AudioSource>().PlayOneShot(ballSek3);
             }
             StartCoroutine(fixerBallHit());

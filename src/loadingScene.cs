@@ -33,19 +33,19 @@ public class loadingScene : MonoBehaviour {
 	/// Checks every 0.02 s and shows the raw progress (0 to 0.9). It restarts itself until 0.9 is
 	/// reached.
 	/// </summary>
-	IEnumerator aww(){
+	IEnumerator progressCheck(){
 		yield return new WaitForSeconds(.02f);
 		loadingText.GetComponent<Text>().text="% "+async.progress.ToString();
 		if(async!=null&&async.progress==.9f){
 			yuklendimiamkq();
 		}else{
-			StartCoroutine(aww());
+			StartCoroutine(progressCheck());
 		}
 	}
 	
 	
 	void Start(){
 		StartCoroutine(sahneyukle());
-		StartCoroutine(aww());
+		StartCoroutine(progressCheck());
 	}	
 }

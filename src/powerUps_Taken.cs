@@ -42,8 +42,8 @@ public class powerUps_Taken : MonoBehaviour
 
 			// The taken effect spawns at the ball's position, not the pickup's, and is activated
 			// because the template may be inactive.
-			GameObject pp = Instantiate (m.takenObj, coll.gameObject.transform.position, Quaternion.identity) as GameObject;
-			pp.SetActive (true);
+			GameObject takenEffect = Instantiate (m.takenObj, coll.gameObject.transform.position, Quaternion.identity) as GameObject;
+			takenEffect.SetActive (true);
 
 
 			// The colour string must match the object name's group; a "yellow" pickup with a green

@@ -17,13 +17,13 @@ public class shooterShoot : MonoBehaviour {
     /// White restores the sprite's own colours, which marks the pad as ready; red marks it as
     /// cooling down.
     /// </summary>
-    Vector4 greenColor = new Vector4(1, 1, 1, 1);
+    Vector4 readyColor = new Vector4(1, 1, 1, 1);
     Vector4 redColor = new Vector4(1, 0, 0, 1);
 
     void Start ()
     {
         canShoot = true;
-        gameObject.transform.FindChild("New Sprite").gameObject.GetComponent<SpriteRenderer>().color = greenColor;
+        gameObject.transform.FindChild("New Sprite").gameObject.GetComponent<SpriteRenderer>().color = readyColor;
 
     }
 
@@ -67,7 +67,7 @@ public class shooterShoot : MonoBehaviour {
         canShoot = false;
         yield return new WaitForSeconds(1f);
 
-        gameObject.transform.FindChild("New Sprite").gameObject.GetComponent<SpriteRenderer>().color = greenColor;
+        gameObject.transform.FindChild("New Sprite").gameObject.GetComponent<SpriteRenderer>().color = readyColor;
 
         canShoot = true;
     }

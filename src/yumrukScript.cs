@@ -79,18 +79,18 @@ public class yumrukScript : MonoBehaviour {
 							// A knockdown on Blue counts as a goal for Red.
 							StartCoroutine (GameObject.Find ("MainObj").gameObject.GetComponent<MainScript> ().redGoal_InFunction ());
 
-							GameObject aa = Instantiate (smokeObj, blue2head.transform.position, Quaternion.identity) as GameObject;
-							aa.SetActive (true);
+							GameObject smoke = Instantiate (smokeObj, blue2head.transform.position, Quaternion.identity) as GameObject;
+							smoke.SetActive (true);
 							// Parenting makes the smoke follow the fallen head; it is lifted 0.25
 							// units above the head's centre.
-							aa.transform.parent = blue2head.transform;
-							aa.transform.position += new Vector3 (0, 0.25f, 0);
+							smoke.transform.parent = blue2head.transform;
+							smoke.transform.position += new Vector3 (0, 0.25f, 0);
 
 							// The particle spawns at the first contact point; hitParticleObjs must
 							// not be empty, or Random.Range(0, 0) returns 0 and the index is out
 							// of range.
-							GameObject bb = Instantiate (hitParticleObjs [Random.Range (0, hitParticleObjs.Length)], col.contacts [0].point, Quaternion.identity) as GameObject;
-							bb.SetActive (true);
+							GameObject hitParticle = Instantiate (hitParticleObjs [Random.Range (0, hitParticleObjs.Length)], col.contacts [0].point, Quaternion.identity) as GameObject;
+							hitParticle.SetActive (true);
 
 							GameObject.Find ("Main Camera").gameObject.GetComponent<FPSDisplay> ().ShakeCam ();
 						}
@@ -112,13 +112,13 @@ public class yumrukScript : MonoBehaviour {
 							// A knockdown on Red counts as a goal for Blue.
 							StartCoroutine (GameObject.Find ("MainObj").gameObject.GetComponent<MainScript> ().blueGoal_InFunction ());
 
-							GameObject aa = Instantiate (smokeObj, red2head.transform.position, Quaternion.identity) as GameObject;
-							aa.SetActive (true);
-							aa.transform.parent = red2head.transform;
-							aa.transform.position += new Vector3 (0, 0.25f, 0);
+							GameObject smoke = Instantiate (smokeObj, red2head.transform.position, Quaternion.identity) as GameObject;
+							smoke.SetActive (true);
+							smoke.transform.parent = red2head.transform;
+							smoke.transform.position += new Vector3 (0, 0.25f, 0);
 
-							GameObject bb = Instantiate (hitParticleObjs [Random.Range (0, hitParticleObjs.Length)], col.contacts [0].point, Quaternion.identity) as GameObject;
-							bb.SetActive (true);
+							GameObject hitParticle = Instantiate (hitParticleObjs [Random.Range (0, hitParticleObjs.Length)], col.contacts [0].point, Quaternion.identity) as GameObject;
+							hitParticle.SetActive (true);
 
 							GameObject.Find ("Main Camera").gameObject.GetComponent<FPSDisplay> ().ShakeCam ();
 						}
