@@ -17,6 +17,6 @@ public class FPSDisplay : MonoBehaviour
         Vector3 offset = new Vector3(0.1f, 0.1f, 0);
         transform.position = transform.position + offset;
         yield return new WaitForSeconds(0.05f);
-        transform.position = transform.position + (-offset);
+        transform.position = transform.position - offset;
     }
 }

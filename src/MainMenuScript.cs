@@ -61,7 +61,7 @@ public class MainMenuScript : MonoBehaviour
 
 
     /// <summary>
-    /// Daily reward claim sequence. The close button is locked for its whole run, about 2.0 s in
+    /// Daily reward claim sequence. The close button is locked for its whole run, about 1.75 s in
     /// total: a 0.25 s fade out, then 1.25 s for the coin gain animation, then a 0.25 s fade in
     /// before closing is allowed again. If the coroutine is stopped early, dailyRewardcanClosable
     /// stays false.

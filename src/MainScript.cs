@@ -114,7 +114,7 @@ public class MainScript : MonoBehaviour {
 		switch (result)
 		{
 		case ShowResult.Finished:
-			Debug.Log ("Video completed. User rewarded " + 10 + " credits.");
+			Debug.Log ("Video completed. User rewarded 10 credits.");
 
 		StartCoroutine(SuccessVideo_ClaimGold());
 
@@ -141,8 +141,7 @@ public class MainScript : MonoBehaviour {
 	{
 		if(kickFlagEnable)
 			{
-			// The coroutine is started by name so it can also be stopped by name. While the flag
-			// is false, further calls within the 0.75 s window are ignored.
+			// While the flag is false, further calls within the 0.75 s window are ignored.
 			StartCoroutine("kickFlagNumChanger");
 		}
 	}
@@ -1044,7 +1043,6 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt("tournamentMatchStatus",0);
 		PlayerPrefs.SetInt("whichTournament",0);
 		PlayerPrefs.SetInt("sagAltKazanan",0);
-		PlayerPrefs.SetInt("tournamentMatchStatus",0);
 		PlayerPrefs.SetString("currentCountry","");
 		PlayerPrefs.SetInt("CountrySelected",0);
 		PlayerPrefs.SetInt("currentCountry_id",0);
@@ -2703,8 +2701,6 @@ public void playersReset()
 			
 			GameObject.Find("Online Root").GetComponent<ApiClass_>().MultiRematchRequestIncoming();
 			
-			// The flag is cleared after the request is sent, so a second call in the same frame is
-			// not blocked by it.
 			multiRematchSpamFlag = false;
 			
 			
@@ -2996,7 +2992,7 @@ if(winnerTeam==0)
 	backButtonOutFunction();
 	
 	
-	// currentSide 0 means the local player is on the blue side, so red winning is a victory for
+	// currentSide 0 means the local player is on the red side, so red winning is a victory for
 	// the local player.
 	if(PlayerPrefs.GetInt("currentSide")==0)
 	{

@@ -76,7 +76,7 @@ public class PlayerController2 : MonoBehaviour
     public float armReleaseTime = 0.35F;
     public int hitCount = 0;
 
-    #region TEWaning
+    #region Tweening
     Tween legShootTween1;
     Tween legShootTween2;
     Tween legReleaseTween1;
@@ -1684,13 +1684,13 @@ public class PlayerController2 : MonoBehaviour
         if ((gameObject.name == "BluePlayer2") || (gameObject.name == "BluePlayer1"))
         {
             r.AddForce(new Vector3(0f, 0f, -20000f), ForceMode.Force);
-            r.AddTorque(-tekmeTorque / 1, 0, 0, ForceMode.Force);
+            r.AddTorque(-tekmeTorque, 0, 0, ForceMode.Force);
         }
 
         if ((gameObject.name == "RedPlayer2") || (gameObject.name == "RedPlayer1"))
         {
             r.AddForce(new Vector3(0f, 0f, 20000f), ForceMode.Force);
-            r.AddTorque(tekmeTorque / 1, 0, 0, ForceMode.Force);
+            r.AddTorque(tekmeTorque, 0, 0, ForceMode.Force);
         }
 
         // After 3 s the player recovers, with the spin cap set to 1.85 rather than the field's

@@ -1,4 +1,4 @@
-// Issue 4: the tournament and the in-match parts, through the example's scenes and typed commands.
+// The tournament and the in-match parts, through the example's scenes and typed commands.
 using System.Linq;
 using UnityEngine;
 using Xunit;

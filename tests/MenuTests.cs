@@ -1,5 +1,5 @@
-// Issue 3's jobs, one test each, through the example's scenes and typed commands; then the rules
-// they rest on, with issue 2's kick buttons and closeCustomize.
+// The menu's jobs, one test each, through the example's scenes and typed commands; then the rules
+// they rest on, with the one-button kick buttons and closeCustomize.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;

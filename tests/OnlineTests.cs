@@ -1,4 +1,4 @@
-// Issue 5: online play against the server stand-in (HTTP_PROXY points the game at it) and the house
+// Online play against the server stand-in (HTTP_PROXY points the game at it) and the house
 // ad. The server keeps its state across tests, so ratings are compared before and after.
 using System.IO;
 using LitJson;
